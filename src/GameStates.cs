@@ -1,0 +1,7 @@
+public enum GameStates
+{
+    startMenuUp,
+    inGame,
+    hanging,
+    gameOver
+}

@@ -386,7 +386,7 @@ public class Player : MonoBehaviour
                     {
                         windValueImage.sprite = windValueSprite3;
                     }
-                    else if(upForce >= 2.2f && upForce < 2.5f)
+                    else if(upForce >= 1.9f && upForce < 2.5f)
                     {
                         windValueImage.sprite = windValueSprite4;
                     }

@@ -32,6 +32,8 @@ public class JobTests : SceneTests
         play("wait 0.1");
         Assert.InRange(player.rb.velocity.x, -3.5f, -3.25f);
         Assert.Equal(12, player.rb.velocity.y);
+        start(2, 27);
+        Assert.Equal((true, "windValueSprite4"), (player.windUPImage.activeSelf, player.windValueImage.sprite?.name));
     }
 
     [Fact]

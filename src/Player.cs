@@ -860,8 +860,6 @@ public class Player : MonoBehaviour
     {
         animController.setRunning();
 
-        Vector3 goToPoint = new Vector3(gameObject.transform.position.x - .8f, gameObject.transform.position.y, gameObject.transform.position.z);
-
         gotoEdge = true;
     }
     public void throwRope()

@@ -706,11 +706,11 @@ public class Player : MonoBehaviour
                 //perfect 
                 rb.velocity = Vector3.zero;
                 landed = true;
-                // Perfects wait 0.5 s before running, against 0.3 s in setLanded, leaving the
-                // perfect animation time to play.
                 destroyRope();
 
                 //animator event for perfects 
+                // Perfects wait 0.5 s before running, against 0.3 s in setLanded, leaving the
+                // perfect animation time to play.
                 Invoke("gotoTheEdge", .5f);
                 // perfectCounter holds the consecutive perfects before this one and is incremented
                 // only after showImage. Counter 0 falls to the else branch (X1, 500), 1 gives X2
